@@ -8,7 +8,6 @@ using TelbeLio.Services.Sanita.Sogei.IL;
 using TelbeLio.Services.Sanita.Sogei.EA;
 using TelbeLio.Services.Sanita.Sogei.EAER;
 using TelbeLio.Services.Sanita.Sogei.ER;
-using TelbeLio.Services.Sanita.Sogei.CML;
 using TelbeLio.Services.Sanita.Sogei.ACM;
 using TelbeLio.Services.Sanita.Sogei.ICM;
 

@@ -53,7 +53,7 @@ namespace TelbeLio
 		/// exist. Callers read it once and reuse the bytes for encryption and for the client
 		/// certificate.
 		/// </summary>
-		private byte[] EncryptionKeyData
+		internal byte[] EncryptionKeyData
 		{
 			get
 			{
@@ -92,7 +92,7 @@ namespace TelbeLio
 		/// <summary>
 		/// Cifra il valore indicato tramite il tool di cifratura e la chiave fornita, restituendolo in Base64.
 		/// </summary>
-		private string Encrypt(string value, byte[] keydata)
+		internal string Encrypt(string value, byte[] keydata)
 		{
 			string result = string.Empty;
 			if (System.IO.File.Exists(this.EncryptionToolLocation))
@@ -171,7 +171,7 @@ namespace TelbeLio
 			// A missing key file is raised as a COMException, outside the try, instead of being
 			// reported in ListaErrori, so COM callers receive a failing HRESULT.
 			if (keydata == null) throw new System.Runtime.InteropServices.COMException(string.Format("Non è stato possibile trovare il certificato nel percorso '{0}'.", this.EncryptionKeyLocation));
-			TelbeLio.Services.Sanita.Sogei.ACM.AnnullamentoCertificato1 request = new TelbeLio.Services.Sanita.Sogei.ACM.AnnullamentoCertificato1();
+			TelbeLio.Services.Sanita.Sogei.ACM.annullamentoCertificatoRequest request = new TelbeLio.Services.Sanita.Sogei.ACM.annullamentoCertificatoRequest();
 			request.codiceFiscaleMedico = richiesta.Medico.CodiceFiscale;
 			// The PIN and the worker's tax code are encrypted, while the doctor's tax code is sent
 			// in clear.
@@ -183,7 +183,7 @@ namespace TelbeLio
 			request.dataRicezioneSpecified = true;
 			try
 			{
-				using (var ws = new TelbeLio.Services.Sanita.Sogei.ACM.AnnullamentoCertificato())
+				using (var ws = new TelbeLio.Services.Sanita.Sogei.ACM.serviziAnnullamento_ws_v1SoapBindingService(Properties.Settings.Default.AnnullamentoCertificatoURL))
 				{
 					// The credentials are sent with the request rather than only after a 401
 					// challenge, wherever the authentication scheme allows it.
@@ -192,7 +192,7 @@ namespace TelbeLio
 					// The same file bytes serve both as the encryption certificate and as the TLS
 					// client certificate.
 					ws.ClientCertificates.Add(new System.Security.Cryptography.X509Certificates.X509Certificate(keydata));
-					TelbeLio.Services.Sanita.Sogei.ACM.RicevutaAnnullamento response = ws.annullamentoCertificato(request);
+					TelbeLio.Services.Sanita.Sogei.ACM.ricevutaA response = ws.annullamentoCertificato(request);
 					// When the receipt has neither ricevutaOk nor ricevutaNonOk, Esito keeps the
 					// value set by the response constructor and ListaErrori stays empty.
 					if (response.ricevutaOk != null)
@@ -363,7 +363,7 @@ namespace TelbeLio
 			// either branch.
 			if ((richiesta.Certificato.Diagnosi != null) && !string.IsNullOrEmpty(richiesta.Certificato.Diagnosi.Codice))
 			{
-				TelbeLio.Services.Sanita.Sogei.ICM.InvioCertificato1 request = new TelbeLio.Services.Sanita.Sogei.ICM.InvioCertificato1();
+				TelbeLio.Services.Sanita.Sogei.ICM.invioCertificatoRequest request = new TelbeLio.Services.Sanita.Sogei.ICM.invioCertificatoRequest();
 				request.lavoratore = new TelbeLio.Services.Sanita.Sogei.ICM.lavoratoreCifrato();
 				request.lavoratore.codiceFiscale = Encrypt(richiesta.Paziente.CodiceFiscale, keydata);
 				request.medico = new TelbeLio.Services.Sanita.Sogei.ICM.medico();
@@ -427,12 +427,12 @@ namespace TelbeLio
 				}
 				try
 				{
-					using (var ws = new TelbeLio.Services.Sanita.Sogei.ICM.InvioCertificato())
+					using (var ws = new TelbeLio.Services.Sanita.Sogei.ICM.serviziCert_ws_v1SoapBindingService(Properties.Settings.Default.InvioCertificatoURL))
 					{
 						ws.PreAuthenticate = true;
 						ws.Credentials = new System.Net.NetworkCredential(richiesta.Medico.Utente, richiesta.Medico.Password);
 						ws.ClientCertificates.Add(new System.Security.Cryptography.X509Certificates.X509Certificate(keydata));
-						TelbeLio.Services.Sanita.Sogei.ICM.RicevutaCertificato response = ws.invioCertificato(request);
+						TelbeLio.Services.Sanita.Sogei.ICM.ricevutaI response = ws.invioCertificato(request);
 						if (response.ricevutaOk != null)
 						{
 							risposta.Esito = EsitoRichiesta.OK;
@@ -458,7 +458,7 @@ namespace TelbeLio
 			}
 			else
 			{
-				TelbeLio.Services.Sanita.Sogei.ICM2.InvioCertificato1 request = new TelbeLio.Services.Sanita.Sogei.ICM2.InvioCertificato1();
+				TelbeLio.Services.Sanita.Sogei.ICM2.invioCertificatoRequest request = new TelbeLio.Services.Sanita.Sogei.ICM2.invioCertificatoRequest();
 				request.lavoratore = new TelbeLio.Services.Sanita.Sogei.ICM2.lavoratoreCifrato();
 				request.lavoratore.codiceFiscale = Encrypt(richiesta.Paziente.CodiceFiscale, keydata);
 				request.medico = new TelbeLio.Services.Sanita.Sogei.ICM2.medico();
@@ -517,14 +517,14 @@ namespace TelbeLio
 				}
 				try
 				{
-					using (var ws = new TelbeLio.Services.Sanita.Sogei.ICM2.InvioCertificato())
+					using (var ws = new TelbeLio.Services.Sanita.Sogei.ICM2.serviziCert_ws_v1SoapBindingService(Properties.Settings.Default.InvioCertificatoURL))
 					{
 						ws.PreAuthenticate = true;
 						ws.Credentials = new System.Net.NetworkCredential(richiesta.Medico.Utente, richiesta.Medico.Password);
 						ws.ClientCertificates.Add(new System.Security.Cryptography.X509Certificates.X509Certificate(keydata));
 						// The ICM2 receipt is mapped exactly as the ICM one: an identifier and a
 						// reception date on success, and an error list on rejection.
-						TelbeLio.Services.Sanita.Sogei.ICM2.RicevutaCertificato response = ws.invioCertificato(request);
+						TelbeLio.Services.Sanita.Sogei.ICM2.ricevutaI response = ws.invioCertificato(request);
 						if (response.ricevutaOk != null)
 						{
 							risposta.Esito = EsitoRichiesta.OK;

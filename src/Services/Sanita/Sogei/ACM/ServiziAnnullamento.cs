@@ -19,6 +19,11 @@ namespace TelbeLio.Services.Sanita.Sogei.ACM {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(errore[]))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(datiComuni))]
     public partial class serviziAnnullamento_ws_v1SoapBindingService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback annullamentoCertificatoOperationCompleted;
+        
+        /// <remarks/>
+        public event annullamentoCertificatoCompletedEventHandler annullamentoCertificatoCompleted;
 
         /// <remarks/>
         public serviziAnnullamento_ws_v1SoapBindingService() : this(null)

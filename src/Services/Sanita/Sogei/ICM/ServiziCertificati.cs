@@ -17,6 +17,11 @@ namespace TelbeLio.Services.Sanita.Sogei.ICM {
     [System.Web.Services.WebServiceBindingAttribute(Name="serviziCert_ws_v1SoapBinding", Namespace="http://ws.cert.mirsac.sanita.finanze.it")]
     public partial class serviziCert_ws_v1SoapBindingService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback invioCertificatoOperationCompleted;
+        
+        /// <remarks/>
+        public event invioCertificatoCompletedEventHandler invioCertificatoCompleted;
+        
         /// <remarks/>
         public serviziCert_ws_v1SoapBindingService() : this(null)
         {

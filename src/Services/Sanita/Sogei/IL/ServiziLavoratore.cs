@@ -16,6 +16,11 @@ namespace TelbeLio.Services.Sanita.Sogei.IL {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(errore[]))]
     public partial class serviziLav_ws_v1SoapBindingService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private System.Threading.SendOrPostCallback interrogazioneLavoratoreOperationCompleted;
+        
+        /// <remarks/>
+        public event interrogazioneLavoratoreCompletedEventHandler interrogazioneLavoratoreCompleted;
+        
         /// <remarks/>
         public serviziLav_ws_v1SoapBindingService() : this(null)
         {
