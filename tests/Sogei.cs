@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,11 +9,11 @@ using Xunit;
 namespace TelbeLio.Tests
 {
 	/// <summary>
-	/// Hosts the Sogei stand-in on the port that App.config names, once for all the tests.
+	/// Starts the Sogei stand-in on the port that App.config names, once for all the tests.
 	/// </summary>
 	public class SogeiFixture : IDisposable
 	{
-		public readonly global::Sogei.Server Server = new global::Sogei.Server(8090);
+		private readonly Process server = Process.Start(new ProcessStartInfo("mono", Path.Combine(Path.GetDirectoryName(typeof(SogeiFixture).Assembly.Location), "Sogei.exe") + " 8090") { UseShellExecute = false, RedirectStandardOutput = true });
 
 		/// <summary>
 		/// Two Mono quirks of a test domain, which has no entry assembly: the settings provider
@@ -22,6 +23,7 @@ namespace TelbeLio.Tests
 		/// </summary>
 		public SogeiFixture()
 		{
+			server.StandardOutput.ReadLine();
 			FieldInfo sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
 			object client = sistema.GetValue(null);
 			new Services.Sanita.Sogei.LER.ListaEsentiRedditoService().Dispose();
@@ -33,7 +35,8 @@ namespace TelbeLio.Tests
 
 		public void Dispose()
 		{
-			Server.Stop();
+			server.Kill();
+			server.WaitForExit();
 		}
 	}
 

@@ -77,11 +77,6 @@ namespace Sogei
 			}) { IsBackground = true }.Start();
 		}
 
-		public void Stop()
-		{
-			listener.Close();
-		}
-
 		void Gestisci(HttpListenerContext ctx)
 		{
 			string[] credenziali = Encoding.UTF8.GetString(Convert.FromBase64String((ctx.Request.Headers["Authorization"] ?? "Basic ").Substring(6))).Split(new[] { ':' }, 2);
