@@ -48,6 +48,10 @@ class Esempio
 		foreach (Paziente p in elencoAssistiti.Pazienti)
 			Console.WriteLine("  {0} {1} {2}, nato il {3:d}, esenzioni {4}", p.CodiceFiscale, p.Cognome, p.Nome, p.DataNascita, p.Esenzioni.Length);
 
+		assistiti.Medico.PIN = "0000000000";
+		RispostaElencoAssistiti pinErrato = servizi.ElencoAssistiti(assistiti);
+		Stampa("ElencoAssistiti con PIN errato", pinErrato.Esito, "", pinErrato.Errori);
+
 		RichiestaElencoRicettari ricettari = new RichiestaElencoRicettari() { DataConsegna = new DateTime(2026, 3, 1) };
 		Medico(ricettari.Medico);
 		RispostaElencoRicettari elencoRicettari = servizi.ElencoRicettari(ricettari);
