@@ -42,7 +42,6 @@ namespace TelbeLio.Services.Sanita.Sogei.MMG
         public string nomeAllegato;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://invioricette.ejb.auxservices.mir.sanita.finanze.it", Order=3)]
-        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] allegato;
 
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://invioricette.ejb.auxservices.mir.sanita.finanze.it", Order=4)]
