@@ -109,6 +109,9 @@ namespace Sogei
 		{
 			string cf = (string)medico.Attribute("codiceFiscale");
 			XNamespace ns = body.Name.Namespace;
+			// The prescription services carry the doctor's codice fiscale and PIN in the busta.
+			if (M(body, "busta") != null)
+				Autentica(medico, V(body, "busta", "codiceFiscaleMedico"), V(body, "busta", "pincode"));
 			switch (body.Name.LocalName)
 			{
 				case "invioCertificato":
@@ -121,16 +124,12 @@ namespace Sogei
 					return new XElement(ns + "listaEsentiPerRedditoResponse", new XElement("listaEsentiPerRedditoReturn", new XElement((XNamespace)"http://dto.ejbs" + "esenti",
 						medico.Elements("esente").Select(e => Elemento("http://dto.ejbs", "esente", e)))));
 				case "visualizzaElencoAssistiti":
-					Autentica(medico, V(body, "busta", "codiceFiscaleMedico"), V(body, "busta", "pincode"));
 					return Elenco(body, medico.Elements("assistito").Select(a => Elemento(ns, "item", a, new XElement(ns + "esenzioni", a.Elements("esenzione").Select(e => Elemento(ns, "item", e))))));
 				case "visualizzaElencoRicettari":
-					Autentica(medico, V(body, "busta", "codiceFiscaleMedico"), V(body, "busta", "pincode"));
 					return Elenco(body, medico.Elements("ricettario").Where(r => (DateTime)r.Attribute("dataConsegna") >= D(body, "dataConsegna")).Select(r => Elemento(ns, "item", r)));
 				case "invioRicette":
-					Autentica(medico, V(body, "busta", "codiceFiscaleMedico"), V(body, "busta", "pincode"));
-					return InvioRicette(medico, body);
+					return InvioRicette(medico, cf, body);
 				case "visualizzaElencoStatoRicette":
-					Autentica(medico, V(body, "busta", "codiceFiscaleMedico"), V(body, "busta", "pincode"));
 					string protocollo = V(body, "protocolloSAC");
 					return Elenco(body, ricette.Where(r => r.Medico == cf && r.Ricezione.Date >= D(body, "dataInizio").Date && r.Ricezione.Date <= D(body, "dataFine").Date && (string.IsNullOrEmpty(protocollo) || r.Protocollo == protocollo))
 						.Select(r => new XElement(ns + "item", new XElement(ns + "data", r.Ricezione), new XElement(ns + "protocolloSAC", r.Protocollo), new XElement(ns + "ean1", V(r.Ricetta, "ean1")), new XElement(ns + "ean2", V(r.Ricetta, "ean2")),
@@ -168,15 +167,15 @@ namespace Sogei
 				Copia(R, M(c.Richiesta, "residenzaODomicilioAbituale")), Copia(R, M(c.Richiesta, "indirizzoDiReperibilita")));
 		}
 
-		XElement InvioRicette(XElement medico, XElement body)
+		XElement InvioRicette(XElement medico, string cf, XElement body)
 		{
 			XNamespace ns = body.Name.Namespace;
 			string protocollo = Nuovo();
-			StringBuilder ricevuta = new StringBuilder(string.Format("Ricevuta invio ricette - protocollo {0} - medico {1}\r\n", protocollo, medico.Attribute("codiceFiscale").Value));
+			StringBuilder ricevuta = new StringBuilder(string.Format("Ricevuta invio ricette - protocollo {0} - medico {1}\r\n", protocollo, cf));
 			List<RicettaRicevuta> lotto = new List<RicettaRicevuta>();
 			foreach (XElement item in M(body, "ricette").Elements())
 			{
-				RicettaRicevuta r = new RicettaRicevuta() { Medico = (string)medico.Attribute("codiceFiscale"), Protocollo = protocollo, Ricezione = DateTime.Now, Ricetta = item };
+				RicettaRicevuta r = new RicettaRicevuta() { Medico = cf, Protocollo = protocollo, Ricezione = DateTime.Now, Ricetta = item };
 				string assistito = Decifra(V(item, "codiceFiscaleAssistito"), "ricetta");
 				if (!medico.Elements("assistito").Any(a => (string)a.Attribute("codiceFiscale") == assistito))
 					r.Errori.Add(new Rifiuto("ASSISTITO", "L'assistito non è tra gli assistiti del medico", "ricetta"));
