@@ -174,7 +174,9 @@ namespace TelbeLio
 					risposta.NomeAllegato = response.nomeAllegato;
 					risposta.Allegato = Elenco(response.allegato);
 					risposta.DimensioneAllegato = risposta.Allegato.Length;
-					// The rejected prescriptions are the request's own Ricetta objects, with the server's errors.
+					// The rejected prescriptions are the request's own Ricetta objects, with the server's errors
+					// of this sending alone: those of an earlier sending are dropped.
+					richiesta.ListaRicette.ForEach(r => r.ListaErrori.Clear());
 					foreach (MMG.ricettaErrata errata in Elenco(response.ricetteErrate))
 					{
 						Ricetta ricetta = richiesta.ListaRicette.Find(r => r.IDStudio == errata.idStudio);

@@ -19,13 +19,13 @@ namespace TelbeLio.Tests
 			return ricetta;
 		}
 
-		private RispostaInvioRicette Invia(string cartella)
+		private RichiestaInvioRicette Ricette(string cartella)
 		{
 			RichiestaInvioRicette richiesta = new RichiestaInvioRicette() { CartellaRicette = cartella };
 			Dati.Medico(richiesta.Medico);
 			richiesta.AggiungiRicetta(Ricetta(1, Dati.Lavoratore, true));
 			richiesta.AggiungiRicetta(Ricetta(2, "GLLMRC90D04L219J", true));
-			return servizi.InviaRicette(richiesta);
+			return richiesta;
 		}
 
 		private RispostaEsitoInvioRicette Verifica(DateTime inizio, DateTime fine, string protocollo)
@@ -99,7 +99,8 @@ namespace TelbeLio.Tests
 		{
 			string cartella = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 			Directory.CreateDirectory(cartella);
-			RispostaInvioRicette risposta = Invia(cartella);
+			RichiestaInvioRicette richiesta = Ricette(cartella);
+			RispostaInvioRicette risposta = servizi.InviaRicette(richiesta);
 			Dati.OK(risposta.Esito, risposta.Errori);
 			Assert.False(string.IsNullOrEmpty(risposta.ProtocolloSAC));
 			Assert.Equal(DateTime.Today, risposta.Data.Date);
@@ -109,13 +110,16 @@ namespace TelbeLio.Tests
 			Ricetta errata = (Ricetta)Assert.Single(risposta.RicetteErrate);
 			Assert.Equal(2, errata.IDStudio);
 			Assert.Equal("ASSISTITO", Dati.Errore(errata.Errori).Codice);
+			// Sent again, the rejected prescription shows the errors of the new sending alone.
+			Array errori = errata.Errori;
+			Assert.Equal(errori.Length, ((Ricetta)Assert.Single(servizi.InviaRicette(richiesta).RicetteErrate)).Errori.Length);
 			Directory.Delete(cartella, true);
 		}
 
 		[Fact]
 		public void VerificaRicetteReportsTheBatchWithinTheDates()
 		{
-			string protocollo = Invia(null).ProtocolloSAC;
+			string protocollo = servizi.InviaRicette(Ricette(null)).ProtocolloSAC;
 			RispostaEsitoInvioRicette risposta = Verifica(DateTime.Today, DateTime.Today, protocollo);
 			Dati.OK(risposta.Esito, risposta.Errori);
 			EsitoRicetta[] esiti = risposta.Esiti.Cast<EsitoRicetta>().ToArray();
