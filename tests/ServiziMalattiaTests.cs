@@ -116,16 +116,21 @@ namespace TelbeLio.Tests
 		public void UnreachableServerGivesFallitaWithTheException()
 		{
 			string url = Properties.Settings.Default.AnnullamentoCertificatoURL;
+			string invio = Properties.Settings.Default.InvioCertificatoURL;
 			Properties.Settings.Default["AnnullamentoCertificatoURL"] = "http://127.0.0.1:1/AnnullamentoCertificato";
+			Properties.Settings.Default["InvioCertificatoURL"] = "http://127.0.0.1:1/InvioCertificato";
 			try
 			{
 				RispostaAnnullamentoCertificato risposta = Annulla("1");
 				Assert.Equal(EsitoRichiesta.Fallita, risposta.Esito);
 				Assert.Equal("WebException", Dati.Errore(risposta.Errori).Codice);
+				// The ICM2 proxy wraps the exception in a message of its own, on two lines.
+				Assert.StartsWith("Errore invocazione WS\nSystem.Net.WebException", Dati.Errore(servizi.InviaCertificato(Invio(null)).Errori).Descrizione);
 			}
 			finally
 			{
 				Properties.Settings.Default["AnnullamentoCertificatoURL"] = url;
+				Properties.Settings.Default["InvioCertificatoURL"] = invio;
 			}
 		}
 	}

@@ -44,9 +44,9 @@ namespace TelbeLio.Services.Sanita.Sogei.ICM2 {
         		results = this.Invoke("invioCertificato", new object[] { invioCertificato });
         	} catch (Exception exc) {
         		if (exc is WebException)
-        			throw new Exception("Errore invocazione WS\\n" + exc.ToString());
+        			throw new Exception("Errore invocazione WS\n" + exc.ToString());
         		else
-        			throw new Exception("Errore sconosciuto in invocazione WS\\n" + exc.ToString());
+        			throw new Exception("Errore sconosciuto in invocazione WS\n" + exc.ToString());
             }
         	
             return ((ricevutaI)(results[0]));
